@@ -37,7 +37,7 @@ public static class Player
 			Act(name, o => o.GetComponent<tk2dButton>()?.enabled == true, o => o.GetComponent<tk2dButton>().Click());
 			break;
 		case "press":
-			Act(name, HasCollider, Engine.Press);
+			Act(name, Engine.Clickable, Engine.Press);
 			break;
 		case "over":
 			Act(name, o => true, o => Engine.MoveOver(o) || Say("nothing is held"));
@@ -62,13 +62,11 @@ public static class Player
 		Engine.Step();
 	}
 
-	static bool HasCollider(GameObject o) => o.GetComponents<Collider>().Any(c => c.enabled);
-
 	/// <summary>Acts on the first active object of that name that can take the action, one with an enabled collider first.</summary>
 	static void Act(string name, Func<GameObject, bool> usable, Func<GameObject, bool> act)
 	{
 		var found = Engine.Objects.Where(o => o.name == name && o.activeInHierarchy).ToList();
-		var target = found.Where(usable).OrderByDescending(HasCollider).FirstOrDefault();
+		var target = found.Where(usable).OrderByDescending(Engine.Clickable).FirstOrDefault();
 		if (found.Count == 0)
 			Say("no such active object: " + name);
 		else if (target == null || !act(target))

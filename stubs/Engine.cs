@@ -197,7 +197,8 @@ namespace UnityEngine
 			}
 		}
 
-		static bool Clickable(GameObject o) => o.activeInHierarchy && o.GetComponents<Collider>().Any(c => c.enabled);
+		/// <summary>What the mouse reaches: an active object with an enabled collider.</summary>
+		public static bool Clickable(GameObject o) => o.activeInHierarchy && o.GetComponents<Collider>().Any(c => c.enabled);
 
 		static bool Touching(Collider a, Collider b) =>
 			!a.destroyed && !b.destroyed && a.enabled && b.enabled && a.gameObject.activeInHierarchy && b.gameObject.activeInHierarchy;
