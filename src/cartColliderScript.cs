@@ -177,6 +177,7 @@ public class cartColliderScript : MonoBehaviour
                     calculatorButtons[i].GetComponent<tk2dButton>().enabled = true; 
                 }
                 GameManager.iterations = 1;
+                GameManager.itemCount = 1;
                 GameObject.Find("hand").GetComponent<SpriteRenderer>().enabled = true;
             }
         }

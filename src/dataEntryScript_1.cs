@@ -1278,6 +1278,7 @@ public class dataEntryScript_1 : MonoBehaviour
         GameObject.Find("playBtnSound").GetComponent<AudioSource>().Play();
         GameObject.Find("dialogHomeBtn").GetComponent<tk2dButton>().enabled = false;
         GameManager.itemCount = 1;
+        GameManager.iterations = 1;
         GameManager.timeFlag = true;
         GameManager.pauseFlag = true;
         GameManager.chTime = true;
@@ -1298,6 +1299,7 @@ public class dataEntryScript_1 : MonoBehaviour
         GameObject.Find("playBtnSound").GetComponent<AudioSource>().Play();
         GameObject.Find("againBtn").GetComponent<tk2dButton>().enabled = false;
         GameManager.itemCount = 1;
+        GameManager.iterations = 1;
         GameManager.timeFlag = true;
         GameManager.pauseFlag = true;
         GameManager.chTime = true;

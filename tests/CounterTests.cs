@@ -159,4 +159,31 @@ public class CounterTests : Play
 		Do("click pauseBtn", "click againBtn");
 		Assert.Equal(("shoppingScene", 1, 2), (Engine.SceneName, GameManager.itemCount, GameManager.cashCount));
 	}
+
+	[Fact]
+	public void ASecondRoundAndAgainAfterTwoBagsStartTheCounterAtItemOne()
+	{
+		OpenCounter();
+		ServeAndTotal();
+		Pay();
+		Do("click doneBtn", "wait 2.1", "click stamper", "wait 3.1");
+		Drag("finalBil", "chrBillCollider");
+		Do("click nextBtn", "wait 1.1", "press soap", "over face", "wait 5", "release", "press shower", "wait 5", "release",
+			"press dryer", "wait 8", "release", "press remover", "over blackDot1", "over blackDot2", "over blackDot3", "release",
+			"wait 0.5", "click nextBtn", "wait 1.1", "click dress1Btn", "click nextBtn", "wait 1.1", "click homeBtn", "wait 1.1", "click playBtn", "wait 1.5");
+		for (int i = 1; i <= 5; i++)
+			Drag("item" + i, "cartCollider");
+		Do("wait 4");
+		Serve(1);
+		Serve(2);
+		Assert.Equal((Scenes.Item(Grid, 1).name, Scenes.Item(Grid, 2).name), (Text("item1Text"), Text("item2Text")));
+		Do("click pauseBtn", "click againBtn");
+		for (int i = 1; i <= 5; i++)
+			Drag("item" + i, "cartCollider");
+		Do("wait 4");
+		for (int i = 1; i <= 5; i++) {
+			Serve(i);
+			Assert.Equal((Scenes.Item(Grid, i).name, i == 5), (Text($"item{i}Text"), Clickable("calc0")));
+		}
+	}
 }
