@@ -21,8 +21,8 @@ public class Drag : MonoBehaviour
     public event Action ActionMoveEvent;
     public event Action ActionUpEvent;
     /// <summary>
-    /// Shared by the soap, shower and dryer checks and recomputed for each dot in the release
-    /// loops.
+    /// Shared by the soap, shower and dryer checks. Each release loop sets it true and clears it at
+    /// the first dot that fails, so a tool passes only when every dot does.
     /// </summary>
     bool soapFlag;
 
@@ -205,11 +205,11 @@ public class Drag : MonoBehaviour
         {
             SpaScript.instance.waterShowerSound.Stop();
             transform.GetChild(0).gameObject.GetComponent<ParticleSystem>().Stop();
-            // Each dot is judged on its own. Every dot under 0.05 re-runs the unlock block, and
-            // every other dot restarts the pulse, so one faded dot is enough to unlock the dryer.
+            // The dryer unlocks only once every dot is under 0.05; otherwise the shower pulses.
+            soapFlag = true;
             foreach (GameObject dot in SpaScript.instance.soapMaterials)
             {
-                if (dot.GetComponent<SpriteRenderer>().color.a < 0.05f)
+                if (soapFlag && dot.GetComponent<SpriteRenderer>().color.a < 0.05f)
                 {
                     
                     soapFlag = true;
@@ -223,6 +223,7 @@ public class Drag : MonoBehaviour
                     soapFlag = false;
 
                 }
+            }
                 if (soapFlag)
                 {
                     transform.gameObject.GetComponent<BoxCollider>().enabled = false;
@@ -247,17 +248,17 @@ public class Drag : MonoBehaviour
 
                 }
 
-            }
             SpaScript.instance.soapParticles.Stop();
         }
         if (transform.gameObject.tag == "dryer")
         {
             SpaScript.instance.dryerSound.Stop();
             transform.GetChild(0).gameObject.GetComponent<ParticleSystem>().Stop();
-            // The same per-dot rule applies: one drop under 0.05 unlocks the dot remover.
+            // The same rule applies: the dot remover unlocks only once every drop is under 0.05.
+            soapFlag = true;
             foreach (GameObject dot in SpaScript.instance.waterDrops)
             {
-                if (dot.GetComponent<SpriteRenderer>().color.a < 0.05f)
+                if (soapFlag && dot.GetComponent<SpriteRenderer>().color.a < 0.05f)
                 {
                     
                     soapFlag = true;
@@ -271,6 +272,7 @@ public class Drag : MonoBehaviour
                     soapFlag = false;
 
                 }
+            }
                 if (soapFlag)
                 {
 
@@ -287,17 +289,16 @@ public class Drag : MonoBehaviour
 
                 }
 
-            }
-
         }
         if (transform.gameObject.tag == "soap")
         {
             SpaScript.instance.soapSound.Stop();
+            soapFlag = true;
             foreach (GameObject dot in SpaScript.instance.soapMaterials)
             {
-                // Soap passes when alpha is above 0.55, the opposite direction to the shower and
-                // dryer checks (below 0.05).
-                if (dot.GetComponent<SpriteRenderer>().color.a > 0.55f)
+                // Soap passes when every dot's alpha is above 0.55, the opposite direction to the
+                // shower and dryer checks (below 0.05).
+                if (soapFlag && dot.GetComponent<SpriteRenderer>().color.a > 0.55f)
                 {
                    
                     soapFlag = true;
@@ -311,6 +312,7 @@ public class Drag : MonoBehaviour
                     soapFlag = false;
 
                 }
+            }
                 if (soapFlag)
                 {
                     transform.gameObject.GetComponent<BoxCollider>().enabled = false;
@@ -327,8 +329,6 @@ public class Drag : MonoBehaviour
                     iTween.ScaleTo(SpaScript.instance.soapTool, iTween.Hash("x", 195f, "y", 195f, "time", 0.5f, "easetype", iTween.EaseType.linear,  "looptype", iTween.LoopType.pingPong, "islocal", true));
 
                 }
-
-            }
 
             SpaScript.instance.soapParticles.Stop();
         }

@@ -219,8 +219,8 @@ public class shoppingScene : MonoBehaviour {
 			GameObject.Find ("pauseBtn").GetComponent<tk2dButton> ().enabled = true;
 			GameObject.Find ("timeSavingBtn").GetComponent<tk2dButton> ().enabled = true;
 
-			GameObject.Find ("nextBtn").GetComponent<tk2dButton> ().enabled = true;
-			GameObject.Find ("backBtn").GetComponent<tk2dButton> ().enabled = true;
+			GameObject.Find ("nextBtn").GetComponent<tk2dButton> ().enabled = GameObject.Find ("nextBtn").GetComponent<SpriteRenderer> ().color.a == 1f;
+			GameObject.Find ("backBtn").GetComponent<tk2dButton> ().enabled = GameObject.Find ("backBtn").GetComponent<SpriteRenderer> ().color.a == 1f;
 
 			foreach (GameObject L in GameObject.FindGameObjectsWithTag("hangedItems"))
 			{

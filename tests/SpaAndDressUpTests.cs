@@ -45,6 +45,24 @@ public class SpaAndDressUpTests : Play
 	}
 
 	[Fact]
+	public void EachToolPassesOnlyWhenEveryDotDoes()
+	{
+		Open(4);
+		// Foam and drops that start uneven: each tool waits for its slowest dot.
+		Get<SpriteRenderer>("foam2").color = new Color(1f, 1f, 1f, 0.1f);
+		Do("press soap", "over face", "wait 4.5", "release");
+		Assert.True(!Get<BoxCollider>("shower").enabled && Get<BoxCollider>("soap").enabled);
+		Do("press soap", "over face", "wait 0.3", "release", "press shower", "wait 4.5", "release");
+		Assert.True(!Get<BoxCollider>("dryer").enabled && Get<BoxCollider>("shower").enabled);
+		Do("press shower", "wait 0.5", "release");
+		Get<SpriteRenderer>("drop2").color = new Color(1f, 1f, 1f, 0.5f);
+		Do("press dryer", "wait 4", "release");
+		Assert.True(!Get<BoxCollider>("remover").enabled && Get<BoxCollider>("dryer").enabled);
+		Do("press dryer", "wait 4.5", "release");
+		Assert.True(Get<BoxCollider>("remover").enabled);
+	}
+
+	[Fact]
 	public void DressUpSlidesGridsPutsOneOfEachOnAndKeepsTheCharacter()
 	{
 		Open(5);
