@@ -28,10 +28,10 @@ public class ColliderScript : MonoBehaviour {
 
 	void OnTriggerStay(Collider col) {
 		if(transform.gameObject.tag == "soap" && col.gameObject.tag == "face"){
-			foreach (var object1 in SpaScript.instance.soapMaterials){
+			foreach (var dot in SpaScript.instance.soapMaterials){
 				// From 0, 300 steps of 0.002 reach the 0.6 cap.
-				if(object1.GetComponent<SpriteRenderer>().color.a < 0.6f){
-					object1.GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,object1.GetComponent<SpriteRenderer>().color.a + 0.002f);
+				if(dot.GetComponent<SpriteRenderer>().color.a < 0.6f){
+					dot.GetComponent<SpriteRenderer>().color = new Color(1f,1f,1f,dot.GetComponent<SpriteRenderer>().color.a + 0.002f);
 				}
 			}
 		}

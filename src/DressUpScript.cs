@@ -301,8 +301,8 @@ public class DressUpScript : MonoBehaviour {
         clickSound.Play();
         // The next-scene button appears only once something has been picked.
         goToNextScene.SetActive(true);
-        foreach (var object1 in characterDresses) {
-            object1.SetActive(false);
+        foreach (var dress in characterDresses) {
+            dress.SetActive(false);
         }
         dressParticles.Play();
         characterDresses[ indexNumber].SetActive(true);
@@ -314,8 +314,8 @@ public class DressUpScript : MonoBehaviour {
     public void hairsSelectionFun(int indexNumber){
         clickSound.Play();
         goToNextScene.SetActive(true);
-        foreach (var object1 in characterHairs) {
-            object1.SetActive(false);
+        foreach (var hair in characterHairs) {
+            hair.SetActive(false);
         }
         hairParticles.Play();
         characterHairs[indexNumber].SetActive(true);
@@ -336,8 +336,8 @@ public class DressUpScript : MonoBehaviour {
         goToNextScene.SetActive(true);
         necklaceParticles.Play();
         // Only one necklace pair stays active.
-        foreach (var object1 in necklacePairs) {
-            object1.SetActive(false);
+        foreach (var pair in necklacePairs) {
+            pair.SetActive(false);
         }
         necklacePairs[indexNumber].SetActive(true);
     }

@@ -185,19 +185,19 @@ public class shoppingScene : MonoBehaviour {
 		GameManager.pauseFlag = false;
 		GameObject.Find ("timingSound").GetComponent<AudioSource> ().Stop ();
 
-		foreach (GameObject L in GameObject.FindGameObjectsWithTag("hangedItems"))
+		foreach (GameObject item in GameObject.FindGameObjectsWithTag("hangedItems"))
 		{
-			L.GetComponent<BoxCollider> ().enabled = false;
+			item.GetComponent<BoxCollider> ().enabled = false;
 		}
 
-		foreach (GameObject L in GameObject.FindGameObjectsWithTag("shoppingItems"))
+		foreach (GameObject item in GameObject.FindGameObjectsWithTag("shoppingItems"))
 		{
-			L.GetComponent<BoxCollider> ().enabled = false;
+			item.GetComponent<BoxCollider> ().enabled = false;
 		}	
 
-		foreach (GameObject L in GameObject.FindGameObjectsWithTag("withoutHanged"))
+		foreach (GameObject item in GameObject.FindGameObjectsWithTag("withoutHanged"))
 		{
-			L.GetComponent<BoxCollider> ().enabled = false;
+			item.GetComponent<BoxCollider> ().enabled = false;
 		}	
 	}
 
@@ -222,19 +222,19 @@ public class shoppingScene : MonoBehaviour {
 			GameObject.Find ("nextBtn").GetComponent<tk2dButton> ().enabled = GameObject.Find ("nextBtn").GetComponent<SpriteRenderer> ().color.a == 1f;
 			GameObject.Find ("backBtn").GetComponent<tk2dButton> ().enabled = GameObject.Find ("backBtn").GetComponent<SpriteRenderer> ().color.a == 1f;
 
-			foreach (GameObject L in GameObject.FindGameObjectsWithTag("hangedItems"))
+			foreach (GameObject item in GameObject.FindGameObjectsWithTag("hangedItems"))
 			{
-				L.GetComponent<BoxCollider> ().enabled = true;
+				item.GetComponent<BoxCollider> ().enabled = true;
 			}
 
-			foreach (GameObject L in GameObject.FindGameObjectsWithTag("shoppingItems"))
+			foreach (GameObject item in GameObject.FindGameObjectsWithTag("shoppingItems"))
 			{
-				L.GetComponent<BoxCollider> ().enabled = true;
+				item.GetComponent<BoxCollider> ().enabled = true;
 			}	
 
-			foreach (GameObject L in GameObject.FindGameObjectsWithTag("withoutHanged"))
+			foreach (GameObject item in GameObject.FindGameObjectsWithTag("withoutHanged"))
 			{
-				L.GetComponent<BoxCollider> ().enabled = true;
+				item.GetComponent<BoxCollider> ().enabled = true;
 			}	
 		}
 
@@ -243,19 +243,19 @@ public class shoppingScene : MonoBehaviour {
 
 			GameObject.Find ("pauseBtn").GetComponent<tk2dButton> ().enabled = true;
 
-			foreach (GameObject L in GameObject.FindGameObjectsWithTag("hangedItems"))
+			foreach (GameObject item in GameObject.FindGameObjectsWithTag("hangedItems"))
 			{
-				L.GetComponent<BoxCollider> ().enabled = true;
+				item.GetComponent<BoxCollider> ().enabled = true;
 			}
 
-			foreach (GameObject L in GameObject.FindGameObjectsWithTag("shoppingItems"))
+			foreach (GameObject item in GameObject.FindGameObjectsWithTag("shoppingItems"))
 			{
-				L.GetComponent<BoxCollider> ().enabled = true;
+				item.GetComponent<BoxCollider> ().enabled = true;
 			}	
 
-			foreach (GameObject L in GameObject.FindGameObjectsWithTag("withoutHanged"))
+			foreach (GameObject item in GameObject.FindGameObjectsWithTag("withoutHanged"))
 			{
-				L.GetComponent<BoxCollider> ().enabled = true;
+				item.GetComponent<BoxCollider> ().enabled = true;
 			}	
 		}
 	}
@@ -316,19 +316,19 @@ public class shoppingScene : MonoBehaviour {
 
 		timeSavingDialog.SetActive (true);
 
-		foreach (GameObject L in GameObject.FindGameObjectsWithTag("hangedItems"))
+		foreach (GameObject item in GameObject.FindGameObjectsWithTag("hangedItems"))
 		{
-			L.GetComponent<BoxCollider> ().enabled = false;
+			item.GetComponent<BoxCollider> ().enabled = false;
 		}
 
-		foreach (GameObject L in GameObject.FindGameObjectsWithTag("shoppingItems"))
+		foreach (GameObject item in GameObject.FindGameObjectsWithTag("shoppingItems"))
 		{
-			L.GetComponent<BoxCollider> ().enabled = false;
+			item.GetComponent<BoxCollider> ().enabled = false;
 		}	
 
-		foreach (GameObject L in GameObject.FindGameObjectsWithTag("withoutHanged"))
+		foreach (GameObject item in GameObject.FindGameObjectsWithTag("withoutHanged"))
 		{
-			L.GetComponent<BoxCollider> ().enabled = false;
+			item.GetComponent<BoxCollider> ().enabled = false;
 		}	
 	}
 	
