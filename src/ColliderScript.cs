@@ -18,7 +18,7 @@ public class ColliderScript : MonoBehaviour {
 			SpaScript.instance.characterCloseEyes.SetActive(true);
 		}
 		if (transform.gameObject.tag == "dotRemover" && col.gameObject.tag == "blackDots") {
-			iTween.ScaleTo(col.gameObject, iTween.Hash("x", (float)0, "y", (float)0, "time", 0.5f, "easetype", iTween.EaseType.linear,
+			iTween.ScaleTo(col.gameObject, iTween.Hash("x", 0f, "y", 0f, "time", 0.5f, "easetype", iTween.EaseType.linear,
 				"islocal", true));
 			SpaScript.instance.pimplesRemovingSound.Play();
 			// Removed at once, while still shrinking, so the list holds only dots not yet touched.

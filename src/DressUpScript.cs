@@ -80,7 +80,7 @@ public class DressUpScript : MonoBehaviour {
         grids.Add(shoesGrid);
 
         // Slides the category bar into view at local x -971.
-        iTween.MoveTo(selectionGrid, iTween.Hash("x",(float)-971, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(selectionGrid, iTween.Hash("x",-971f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
     
     }
@@ -110,19 +110,19 @@ public class DressUpScript : MonoBehaviour {
         }
 
 
-        iTween.MoveTo(hairsGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(hairsGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(shoesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(shoesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(dressesGrid, iTween.Hash("x",(float)971, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(dressesGrid, iTween.Hash("x",971f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(necklaceGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
-            "islocal", true));
-
-        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(necklaceGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
-        iTween.MoveTo(lipstickGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
+            "islocal", true));
+
+        iTween.MoveTo(lipstickGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
         // Repeated body taps now leave the camera alone until a face category is picked.
@@ -143,19 +143,19 @@ public class DressUpScript : MonoBehaviour {
             mainCamera.GetComponent<Animator>().SetTrigger("zoomOut");
         }
 
-        iTween.MoveTo(hairsGrid, iTween.Hash("x",(float)971, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(hairsGrid, iTween.Hash("x",971f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(shoesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(shoesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(dressesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(dressesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(necklaceGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
-            "islocal", true));
-
-        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(necklaceGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
-        iTween.MoveTo(lipstickGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
+            "islocal", true));
+
+        iTween.MoveTo(lipstickGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
         zoomOutflag = false;
@@ -173,19 +173,19 @@ public class DressUpScript : MonoBehaviour {
             mainCamera.GetComponent<Animator>().SetTrigger("zoomOut");
         }
 
-        iTween.MoveTo(hairsGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(hairsGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(shoesGrid, iTween.Hash("x",(float)971, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(shoesGrid, iTween.Hash("x",971f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(dressesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(dressesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(necklaceGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
-            "islocal", true));
-
-        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(necklaceGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
-        iTween.MoveTo(lipstickGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
+            "islocal", true));
+
+        iTween.MoveTo(lipstickGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
         zoomOutflag = false;
@@ -208,19 +208,19 @@ public class DressUpScript : MonoBehaviour {
             mainCamera.GetComponent<Animator>().SetTrigger("zoomIn");
         }
 
-        iTween.MoveTo(hairsGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(hairsGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(shoesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(shoesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(dressesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(dressesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(necklaceGrid, iTween.Hash("x",(float)971, "time", 0.5f, "easetype", iTween.EaseType.linear,
-            "islocal", true));
-
-        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(necklaceGrid, iTween.Hash("x",971f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
-        iTween.MoveTo(lipstickGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
+            "islocal", true));
+
+        iTween.MoveTo(lipstickGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
         // Further face taps skip the zoom-in until a body category sets the flag again.
@@ -242,19 +242,19 @@ public class DressUpScript : MonoBehaviour {
             mainCamera.GetComponent<Animator>().SetTrigger("zoomIn");
         }
 
-        iTween.MoveTo(hairsGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(hairsGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(shoesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(shoesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(dressesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(dressesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(necklaceGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
-            "islocal", true));
-
-        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",(float)971, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(necklaceGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
-        iTween.MoveTo(lipstickGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",971f, "time", 0.5f, "easetype", iTween.EaseType.linear,
+            "islocal", true));
+
+        iTween.MoveTo(lipstickGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
         zoomInflag = false;
@@ -275,19 +275,19 @@ public class DressUpScript : MonoBehaviour {
             mainCamera.GetComponent<Animator>().SetTrigger("zoomIn");
         }
 
-        iTween.MoveTo(hairsGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(hairsGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(shoesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(shoesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(dressesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(dressesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
-        iTween.MoveTo(necklaceGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
-            "islocal", true));
-
-        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",(float)1379.95, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(necklaceGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
-        iTween.MoveTo(lipstickGrid, iTween.Hash("x",(float)971, "time", 0.5f, "easetype", iTween.EaseType.linear,
+        iTween.MoveTo(eyeLashesGrid, iTween.Hash("x",1379.95f, "time", 0.5f, "easetype", iTween.EaseType.linear,
+            "islocal", true));
+
+        iTween.MoveTo(lipstickGrid, iTween.Hash("x",971f, "time", 0.5f, "easetype", iTween.EaseType.linear,
             "islocal", true));
 
         zoomInflag = false;
