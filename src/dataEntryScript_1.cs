@@ -1040,13 +1040,13 @@ public class dataEntryScript_1 : MonoBehaviour
             GameObject.Find("100_" + (hundredRupees + 1)).AddComponent<Drag>();
             GameObject.Find("100_" + (hundredRupees + 1)).transform.name = "fiftyRupees";
 
-            int subValue2 = fiftyAndUnderFifty - 50;
+            int underFifty = fiftyAndUnderFifty - 50;
 
             // An odd remainder is given one five after its tens. For example, 65 gives a fifty in
             // 100_1, then 15 leaves one ten in 100_2 and a five in 100_3.
-            if (subValue2 % 2 == 0)
+            if (underFifty % 2 == 0)
             {
-                int tenRupees = subValue2 / 10;
+                int tenRupees = underFifty / 10;
 
                 GameManager.totalDrags = GameManager.totalDrags + tenRupees;
 
@@ -1061,7 +1061,7 @@ public class dataEntryScript_1 : MonoBehaviour
             }
             else
             {
-                int tenRupees = subValue2 / 10;
+                int tenRupees = underFifty / 10;
 
                 GameManager.totalDrags = GameManager.totalDrags + tenRupees;
 
